@@ -1,0 +1,7 @@
+// Stand-in for the framework's licensing parameters, which are not available here.
+namespace MastercamExtensions.Licensing
+{
+    public class LicenseInitializationParams
+    {
+    }
+}
