@@ -28,12 +28,12 @@ namespace ToolManager.Shell
             runSilent = false;
             // Only the first argument starting with "-silent" counts; any suffix after it is
             // parsed as the host process id.
-            string args = Environment.GetCommandLineArgs().FirstOrDefault(a => a.StartsWith("-silent"));
-            runSilent = (args != null);
+            string silentArg = Environment.GetCommandLineArgs().FirstOrDefault(a => a.StartsWith("-silent"));
+            runSilent = (silentArg != null);
             if (runSilent)
             {
                 // The id may come back null, in which case no host watcher is set up.
-                processId = ParseArgSwitchParameter(args);
+                processId = ParseArgSwitchParameter(silentArg);
             }
             else
             {
