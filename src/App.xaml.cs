@@ -24,7 +24,7 @@ namespace ToolManager.Shell
         {
             DedicatedGraphics.Initialize();
 
-            // Process commmand line arguments
+            // Process command line arguments
             runSilent = false;
             // Only the first argument starting with "-silent" counts; any suffix after it is
             // parsed as the host process id.
@@ -69,7 +69,7 @@ namespace ToolManager.Shell
             return new ToolManagerBootstrapper(logger, licenseParams, StartupSilently);
         }
 
-        // Separate Mastercam Process and this WPF Externsions process are completely detached.
+        // Separate Mastercam Process and this WPF Extensions process are completely detached.
         // This sets things up so when Mastercam exits, then this process exits.
         void SetupMastercamWatcher()
         {
